@@ -47,7 +47,7 @@ namespace RenvoNor
 
                 loadnews = new LoadNews(Activity);
 
-                bSetRss = loadnews.SetRssDataNews(Resource.String.vesti_ru_list_path, Resource.String.vesti_ru_cache_path);
+                bSetRss = loadnews.SetRssDataNews(Resource.String.JournalVBUrl, Resource.String.JournalVBFile);
                 adapter = CreateAdapter();
 
                 grid.Adapter = adapter;
@@ -128,10 +128,10 @@ namespace RenvoNor
                 try
                 {
                     if (!bOnlyRefresh)
-                        bDownLoadRss = _context.loadnews.DownLoadRssXml(Resource.String.vesti_ru_list_path, Resource.String.vesti_ru_cache_path);
+                        bDownLoadRss = _context.loadnews.DownLoadRssXml(Resource.String.JournalVBUrl, Resource.String.JournalVBFile);
                     else
                         bDownLoadRss = true;
-                    _context.loadnews.SetRssDataNews(Resource.String.vesti_ru_list_path, Resource.String.vesti_ru_cache_path);
+                    _context.loadnews.SetRssDataNews(Resource.String.JournalVBUrl, Resource.String.JournalVBFile);
                 }
                 catch { }
 
@@ -178,7 +178,7 @@ namespace RenvoNor
                     else if (!bOnlyRefresh)
                     {
                         Intent i = new Intent(_context.Activity, typeof(ServiceRenvoNor));
-                        i.PutExtra("rss", Resource.String.vesti_ru_list_path);
+                        i.PutExtra("rss", Resource.String.JournalVBUrl);
                         _context.Activity.StartService(i);
                     }
                 }
@@ -200,11 +200,11 @@ namespace RenvoNor
                 {
                     lastSelPosition = args.Position;
 
-                    Intent intent = BrowserInet_View.NewInstance(Activity, args.Position, rssdata.Title, rssdata.Link, Resource.String.vesti_ru_cache_path);
+                    Intent intent = BrowserInet_View.NewInstance(Activity, args.Position, rssdata.Title, rssdata.Link, Resource.String.JournalVBFile);
 
                     StartActivityForResult(intent, 0);
 
-                    LoadNews.ItemStartRead(Resource.String.vesti_ru_cache_path, rssdata.Link);
+                    LoadNews.ItemStartRead(Resource.String.JournalVBFile, rssdata.Link);
                 }
             }
             catch  { }
@@ -218,7 +218,7 @@ namespace RenvoNor
             {
                 for (int i = 0; i < loadnews.Items.Count; i++)
                 {
-                    adapter.AddSection(loadnews.Items[i].Title, new NewsAdapter(Activity, loadnews.Items[i].Items, Resource.String.vesti_ru_cache_path));
+                    adapter.AddSection(loadnews.Items[i].Title, new NewsAdapter(Activity, loadnews.Items[i].Items, Resource.String.JournalVBFile));
                 }
             }
             catch { }

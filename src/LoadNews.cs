@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -85,13 +84,13 @@ namespace RenvoNor
             var fl_url = LoadNews.GetGuidUrl(giud);
             try
             {
-                if (type == Resource.String.newsfile)
+                if (type == Resource.String.NewsFile)
                     fl = Path.Combine(LoadNews.GetApplicationFolder(), "newsread.xml");
-                if (type == Resource.String.sbornikfile)
+                if (type == Resource.String.SbornikFile)
                     fl = Path.Combine(LoadNews.GetApplicationFolder(), "sbornikread.xml");
-                if (type == Resource.String.v2bjournalfile)
+                if (type == Resource.String.JournalVBFile)
                     fl = Path.Combine(LoadNews.GetApplicationFolder(), "journalvbread.xml");
-                if (type == Resource.String.v2m7jfile)
+                if (type == Resource.String.JournalVJFile)
                     fl = Path.Combine(LoadNews.GetApplicationFolder(), "journalvjread.xml");
                 if (File.Exists(fl))
                 {
@@ -111,13 +110,13 @@ namespace RenvoNor
             var fl_url = LoadNews.GetGuidUrl(giud);
             try
             {
-                if (type == Resource.String.newsfile)
+                if (type == Resource.String.NewsFile)
                     fl = Path.Combine(LoadNews.GetApplicationFolder(), "newsread.xml");
-                if (type == Resource.String.sbornikfile)
+                if (type == Resource.String.SbornikFile)
                     fl = Path.Combine(LoadNews.GetApplicationFolder(), "sbornikread.xml");
-                if (type == Resource.String.v2bjournalfile)
+                if (type == Resource.String.JournalVBFile)
                     fl = Path.Combine(LoadNews.GetApplicationFolder(), "journalvbread.xml");
-                if (type == Resource.String.v2m7jfile)
+                if (type == Resource.String.JournalVJFile)
                     fl = Path.Combine(LoadNews.GetApplicationFolder(), "journalvjread.xml");
 
                 XmlDocument xDoc = new XmlDocument();
@@ -154,11 +153,11 @@ namespace RenvoNor
                 if (File.Exists(fl))
                 {
                     xDoc.Load(fl);
-                    if (file == Resource.String.newsfile)
+                    if (file == Resource.String.NewsFile)
                         node = xDoc.SelectSingleNode("/*//channel/item/category");
-                    if (file == Resource.String.sbornikfile)
+                    if (file == Resource.String.SbornikFile)
                         node = xDoc.SelectSingleNode("/*//channel/item/title");
-                    if(file == Resource.String.v2bjournalfile || file == Resource.String.v2m7jfile)
+                    if(file == Resource.String.JournalVBFile || file == Resource.String.JournalVJFile)
                         node = xDoc.SelectSingleNode("/*//channel/description");
                     if(node != null)
                         res = node.InnerText;
@@ -354,7 +353,7 @@ namespace RenvoNor
 
                 string title = "", link = "", description = "", category = "", sourceurl = "", sourcetitle = "";
 
-                if (filenameID == Resource.String.v2bjournalfile)
+                if (filenameID == Resource.String.JournalVBFile)
                 {
                     //разбор hotitem для журнала
                     try
@@ -384,7 +383,7 @@ namespace RenvoNor
                     catch { }
                 }
 
-                if (filenameID == Resource.String.v2m7jfile)
+                if (filenameID == Resource.String.JournalVJFile)
                 {
                     //разбор hotitem для журнала
                     try
@@ -418,7 +417,7 @@ namespace RenvoNor
                 {
                     try
                     {
-                        if (filenameID == Resource.String.newsfile)
+                        if (filenameID == Resource.String.NewsFile)
                         {
                             title = getNodeText(node, "title");
                             link = getNodeText(node, "link");
@@ -445,7 +444,7 @@ namespace RenvoNor
                             }
                         }
 
-                        if (filenameID == Resource.String.sbornikfile)
+                        if (filenameID == Resource.String.SbornikFile)
                         {
                             title = getNodeText(node, "title");
                             link = getNodeText(node, "link");
@@ -453,7 +452,7 @@ namespace RenvoNor
                             var pubDate = convertPubDateToDate(getNodeText(node, "pubDate"));
                             category = getMonthStr(pubDate.Month) + @" " + pubDate.Year.ToString();
                         }
-                        if (filenameID == Resource.String.v2bjournalfile)
+                        if (filenameID == Resource.String.JournalVBFile)
                         {
                             title = getNodeText(node, "title");
                             link = getNodeText(node, "link");
@@ -461,7 +460,7 @@ namespace RenvoNor
                             var pubDate = convertPubDateToDate(getNodeText(node, "pubDate"));
                             category = getMonthStr(pubDate.Month) + @" " + pubDate.Year.ToString();
                         }
-                        if (filenameID == Resource.String.v2m7jfile)
+                        if (filenameID == Resource.String.JournalVJFile)
                         {
                             title = getNodeText(node, "title");
                             link = getNodeText(node, "link");

@@ -7,6 +7,34 @@ namespace RenvoNor {
 	///  Class containing all references to resources in your project
 	/// </summary>
 	public partial class Resource {
+		public class Id {
+		
+				   	public const int action_update = 2131361792;
+		
+				   	public const int btn_try = 2131361793;
+		
+				   	public const int content_frame = 2131361794;
+		
+				   	public const int description = 2131361795;
+		
+				   	public const int drawer_layout = 2131361796;
+		
+				   	public const int gridView = 2131361797;
+		
+				   	public const int journalvb_view_layout = 2131361798;
+		
+				   	public const int title = 2131361799;
+		
+				   	public const int webView = 2131361800;
+		
+			static Id() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Id() {
+			}
+		}
+		
 		public class Layout {
 			
 			   	public const int abc_action_bar_title_item = 2131558400;
@@ -117,6 +145,8 @@ namespace RenvoNor {
 		
 				   	public const int FontSizePopup = 2131558453;
 		
+				   	public const int journalvb_view_layout = 2131558531;
+		
 				   	public const int logosvg = 2131558455;
 		
 				   	public const int logo_znak = 2131558454;
@@ -218,6 +248,8 @@ namespace RenvoNor {
 				   	public const int mtrl_picker_text_input_date = 2131558503;
 		
 				   	public const int mtrl_picker_text_input_date_range = 2131558504;
+		
+				   	public const int no_net_connection_popup = 2131558532;
 		
 				   	public const int notification_action = 2131558505;
 		

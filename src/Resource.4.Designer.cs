@@ -3,7 +3,6 @@
 namespace RenvoNor {
 	
 	
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.0.99")]
 	public partial class Resource {
 		public class Style {
 			static Style() {

@@ -1,0 +1,9 @@
+namespace RenvoNor
+{
+    public enum NetworkState
+    {
+        Unknown,
+        Connected,
+        Disconnected
+    }
+}

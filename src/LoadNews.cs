@@ -295,9 +295,9 @@ namespace RenvoNor
                         client.Headers.Add("user-agent", "Mozilla/5.0 (Linux; U; Android 2.3.3; zh-tw; HTC Pyramid Build/GRI40) AppleWebKit/533.1 (KHTML, like Gecko) Version/4.0 Mobile Safari/533.1)"); //заголовок сообщения
                         client.Encoding = Encoding.UTF8;
                         client.DownloadFile(uri, fl);
-                        res = ParceXmlToBodyHtml(fl);
                     }
                 }
+                res = ParceXmlToBodyHtml(fl);
             }
             catch (Exception e) { ErrMsg = "Ошибка (DownloadFile) " + e.Message + " " + link; res = ""; try { File.Delete(fl); } catch { } }
             return res;

@@ -100,9 +100,10 @@ public class LoadNewsTests : IDisposable
         site.Serve("one.xml", "<doc><title>T</title><description>Cat</description><link>http://l/1</link><body><![CDATA[<p>B</p>]]></body></doc>");
         site.Serve("two.xml", "no xml");
 
-        Assert.Equal("<h4>T</h4><h5>Cat</h5><p>B</p><p><a href=\"http://l/1\">Посмотреть на сайте</a></p>",
-            news.DownLoadItemXml("http://localhost:8088/one.xml", "http://l/item1"));
+        var page = "<h4>T</h4><h5>Cat</h5><p>B</p><p><a href=\"http://l/1\">Посмотреть на сайте</a></p>";
+        Assert.Equal(page, news.DownLoadItemXml("http://localhost:8088/one.xml", "http://l/item1"));
         Assert.True(File.Exists(Path.Combine(site.AppFolder, "item1.xml")));
+        Assert.Equal(page, news.DownLoadItemXml("http://localhost:8088/one.xml", "http://l/item1"));
 
         Assert.Equal("", news.DownLoadItemXml("http://localhost:8088/two.xml", "http://l/item2"));
         Assert.StartsWith("Ошибка", news.ErrMsg);

@@ -77,11 +77,11 @@ namespace RenvoNor
             return urlFile;
         }
 
-        public static bool ItemIsRead(int type, string giud)
+        public static bool ItemIsRead(int type, string guid)
         {
             var res = false;
             string fl = "";
-            var fl_url = LoadNews.GetGuidUrl(giud);
+            var fl_url = LoadNews.GetGuidUrl(guid);
             try
             {
                 if (type == Resource.String.NewsFile)
@@ -104,10 +104,10 @@ namespace RenvoNor
             return res;
         }
 
-        public static void ItemStartRead(int type, string giud)
+        public static void ItemStartRead(int type, string guid)
         {
             string fl = "";
-            var fl_url = LoadNews.GetGuidUrl(giud);
+            var fl_url = LoadNews.GetGuidUrl(guid);
             try
             {
                 if (type == Resource.String.NewsFile)
@@ -297,14 +297,14 @@ namespace RenvoNor
                         client.DownloadFile(uri, fl);
                     }
                 }
-                res = ParceXmlToBodyHtml(fl);
+                res = ParseXmlToBodyHtml(fl);
             }
             catch (Exception e) { ErrMsg = "Ошибка (DownloadFile) " + e.Message + " " + link; res = ""; try { File.Delete(fl); } catch { } }
             return res;
         }
 
         //производим разбор файла xml
-        private string ParceXmlToBodyHtml(string filexml)
+        private string ParseXmlToBodyHtml(string filexml)
         {
             string res = "";
             ErrMsg = "";
@@ -585,12 +585,12 @@ namespace RenvoNor
 
         private string getMonthStr(int i)
         {
-            var mode = new[] {
+            var months = new[] {
                 "Январь", "Февраль", "Март", "Апрель", "Май", "Июнь", "Июль", "Август", "Сентябрь", "Октябрь", "Ноябрь",
                 "Декабрь"
             };
             if (i < 1 || i > 12) return "";
-            return mode[i - 1];
+            return months[i - 1];
         }
 
         public bool GetItemFromPosition(int position, ref RssData rs)

@@ -7,7 +7,7 @@ using Android.Util;
 
 namespace RenvoNor
 {
-    [BroadcastReceiver(Exported = false), IntentFilter(new[] { "android.intent.action.BOOT_COMPLETED" }, Priority = -1000)]
+    [BroadcastReceiver(Exported = false), IntentFilter(new[] { "android.intent.action.BOOT_COMPLETED" }, Priority = IntentFilter.SystemLowPriority)]
     public class DeviceBootReceiver : BroadcastReceiver
     {
         public override void OnReceive(Context context, Intent intent)
@@ -20,7 +20,7 @@ namespace RenvoNor
                     Intent serviceReceiverIntent = new Intent(Android.App.Application.Context, typeof(AlarmReceiver));
                     PendingIntentFlags pIntentFlg = (Build.VERSION.SdkInt >= BuildVersionCodes.S) ? PendingIntentFlags.Immutable : (PendingIntentFlags)0;
                     PendingIntent pendingIntent = PendingIntent.GetBroadcast(Android.App.Application.Context, 0, serviceReceiverIntent, pIntentFlg);
-                    manager.SetInexactRepeating(AlarmType.ElapsedRealtime, SystemClock.CurrentThreadTimeMillis(), 1000 * 3600, pendingIntent);
+                    manager.SetInexactRepeating(AlarmType.ElapsedRealtime, SystemClock.CurrentThreadTimeMillis(), AlarmManager.IntervalHour, pendingIntent);
 
                     ServiceRenvoNor serviceobj = new ServiceRenvoNor();
                 }

@@ -97,6 +97,8 @@ namespace Android.App
 
     public class AlarmManager : Java.Lang.Object
     {
+        public const long IntervalHour = 3600000;
+
         public void SetInexactRepeating(AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation) => Host.Alarm = operation;
     }
 

@@ -65,6 +65,8 @@ namespace Android.Content
 
     public class IntentFilter : Java.Lang.Object
     {
+        public const int SystemLowPriority = -1000;
+
         internal readonly string[] Actions;
 
         public IntentFilter(string action) { Actions = new[] { action }; }
